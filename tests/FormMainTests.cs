@@ -1,6 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using EasyFetion;
 using Xunit;
@@ -80,5 +84,40 @@ public class FormMainTests
             message.Text = "你好";
             Assert.Equal("您要发送的手机号码不正确，请输入11位手机号码！", ClickAndReadMessageBox(form));
         }
+    }
+
+    [Fact]
+    public async Task SendNavigatesToGatewayAndShowsItsAnswer()
+    {
+        Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        Task<string> gateway = Task.Run(() =>
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (StreamReader reader = new StreamReader(client.GetStream()))
+            using (StreamWriter writer = new StreamWriter(client.GetStream()))
+            {
+                string requestLine = reader.ReadLine();
+                while (reader.ReadLine() != "") { }
+                writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n已发送给 13912345678");
+                return requestLine;
+            }
+        });
+        using (FormMain form = new FormMain())
+        {
+            form.Show();
+            Find<TextBox>(form, "txt自己的手机号码").Text = "13800138000";
+            Find<TextBox>(form, "txt飞信密码").Text = "p@ss word";
+            Find<TextBox>(form, "txt接收信息的手机号").Text = "13912345678";
+            Find<TextBox>(form, "txt要发送的内容").Text = "晚上7点 & 见";
+            Assert.Equal("已发送给 13912345678", ClickAndReadMessageBox(form));
+        }
+        listener.Stop();
+        Uri url = new Uri((await gateway).Split(' ')[1]);
+        Assert.Equal("http://sms.api.bz/fetion.php", url.GetLeftPart(UriPartial.Path));
+        Assert.Equal(new[] { "username=13800138000", "password=p@ss word", "sendto=13912345678", "message=晚上7点 & 见" },
+            url.Query.TrimStart('?').Split('&').Select(Uri.UnescapeDataString));
     }
 }
