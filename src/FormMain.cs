@@ -73,7 +73,7 @@ namespace EasyFetion
                 {
                     if (this.txt接收信息的手机号.Text.Length == 11)
                     {
-                        webBrowser1.Navigate("http://sms.api.bz/fetion.php?username=" + Uri.EscapeDataString(this.txt自己的手机号码.Text) + "&password=" + Uri.EscapeDataString(this.txt飞信密码.Text) + "&sendto=" + Uri.EscapeDataString(this.txt接收信息的手机号.Text) + "&message=" + Uri.EscapeDataString(this.txt要发送的内容.Text));
+                        webBrowser1.Navigate("https://sms.api.bz/fetion.php?username=" + Uri.EscapeDataString(this.txt自己的手机号码.Text) + "&password=" + Uri.EscapeDataString(this.txt飞信密码.Text) + "&sendto=" + Uri.EscapeDataString(this.txt接收信息的手机号.Text) + "&message=" + Uri.EscapeDataString(this.txt要发送的内容.Text));
                     }
                     else
                     {

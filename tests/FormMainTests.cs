@@ -1,9 +1,13 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -32,6 +36,16 @@ namespace EasyFetion.Tests
             Find<Button>(form, "btn发送信息").PerformClick();
             timer.Dispose();
             return text;
+        }
+
+        static X509Certificate2 GatewayCertificate()
+        {
+            Process openssl = Process.Start(new ProcessStartInfo("sh", "-c \"openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=sms.api.bz -keyout - 2>/dev/null"
+                + " | openssl pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -passout pass:\"")
+                { RedirectStandardOutput = true, UseShellExecute = false });
+            MemoryStream pfx = new MemoryStream();
+            openssl.StandardOutput.BaseStream.CopyTo(pfx);
+            return new X509Certificate2(pfx.ToArray(), "");
         }
 
         [Fact]
@@ -94,16 +108,30 @@ namespace EasyFetion.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Task<string> gateway = Task.Run(() =>
+            X509Certificate2 certificate = GatewayCertificate();
+            ServicePointManager.ServerCertificateValidationCallback = (sender, served, chain, errors) =>
+                errors == SslPolicyErrors.RemoteCertificateChainErrors && served.GetCertHashString() == certificate.GetCertHashString();
+            Task<string[]> gateway = Task.Run(() =>
             {
                 using (TcpClient client = listener.AcceptTcpClient())
-                using (StreamReader reader = new StreamReader(client.GetStream()))
-                using (StreamWriter writer = new StreamWriter(client.GetStream()))
                 {
-                    string requestLine = reader.ReadLine();
-                    while (reader.ReadLine() != "") { }
-                    writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n已发送给 13912345678");
-                    return requestLine;
+                    client.ReceiveTimeout = 10000;
+                    StreamReader proxyReader = new StreamReader(client.GetStream());
+                    string connectLine = proxyReader.ReadLine();
+                    while (proxyReader.ReadLine() != "") { }
+                    byte[] established = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n");
+                    client.GetStream().Write(established, 0, established.Length);
+                    using (SslStream tls = new SslStream(client.GetStream()))
+                    {
+                        tls.AuthenticateAsServer(certificate);
+                        StreamReader reader = new StreamReader(tls);
+                        StreamWriter writer = new StreamWriter(tls);
+                        string requestLine = reader.ReadLine();
+                        while (reader.ReadLine() != "") { }
+                        writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n已发送给 13912345678");
+                        writer.Flush();
+                        return new[] { connectLine, requestLine };
+                    }
                 }
             });
             using (FormMain form = new FormMain())
@@ -116,10 +144,12 @@ namespace EasyFetion.Tests
                 Assert.Equal("已发送给 13912345678", ClickAndReadMessageBox(form));
             }
             listener.Stop();
-            Uri url = new Uri((await gateway).Split(' ')[1]);
-            Assert.Equal("http://sms.api.bz/fetion.php", url.GetLeftPart(UriPartial.Path));
+            string[] lines = await gateway;
+            Assert.Equal("CONNECT sms.api.bz:443 HTTP/1.1", lines[0]);
+            string[] target = lines[1].Split(' ')[1].Split('?');
+            Assert.Equal("/fetion.php", target[0]);
             Assert.Equal(new[] { "username=13800138000", "password=p@ss word", "sendto=13912345678", "message=晚上7点 & 见" },
-                url.Query.TrimStart('?').Split('&').Select(Uri.UnescapeDataString));
+                target[1].Split('&').Select(Uri.UnescapeDataString));
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the browser engine that Mono's WebBrowser control loads with MONO_BROWSER_ENGINE=webkit
 // (assembly mono-webkit, type Mono.WebKit.WebBrowser), which Debian does not ship. It renders nothing:
-// Navigation.Go(url) fetches the url over HTTP with the default proxy, and the fetched text becomes the
+// Navigation.Go(url) fetches the url over HTTP(S) with the default proxy, and the fetched text becomes the
 // document's OuterHTML. Every other member does nothing.
 using System;
 using System.Net;
