@@ -38,6 +38,13 @@ namespace EasyFetion.Tests
             return text;
         }
 
+        static string ReadRequestHead(StreamReader reader)
+        {
+            string requestLine = reader.ReadLine();
+            while (reader.ReadLine() != "") { }
+            return requestLine;
+        }
+
         static X509Certificate2 GatewayCertificate()
         {
             Process openssl = Process.Start(new ProcessStartInfo("sh", "-c \"openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=sms.api.bz -keyout - 2>/dev/null"
@@ -116,18 +123,14 @@ namespace EasyFetion.Tests
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
                     client.ReceiveTimeout = 10000;
-                    StreamReader proxyReader = new StreamReader(client.GetStream());
-                    string connectLine = proxyReader.ReadLine();
-                    while (proxyReader.ReadLine() != "") { }
+                    string connectLine = ReadRequestHead(new StreamReader(client.GetStream()));
                     byte[] established = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n");
                     client.GetStream().Write(established, 0, established.Length);
                     using (SslStream tls = new SslStream(client.GetStream()))
                     {
                         tls.AuthenticateAsServer(certificate);
-                        StreamReader reader = new StreamReader(tls);
+                        string requestLine = ReadRequestHead(new StreamReader(tls));
                         StreamWriter writer = new StreamWriter(tls);
-                        string requestLine = reader.ReadLine();
-                        while (reader.ReadLine() != "") { }
                         writer.Write("HTTP/1.0 200 OK\r\nContent-Type: text/plain; charset=utf-8\r\n\r\n已发送给 13912345678");
                         writer.Flush();
                         return new[] { connectLine, requestLine };
