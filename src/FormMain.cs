@@ -24,7 +24,7 @@ namespace EasyFetion
         {
             try
             {
-                string[] strId = new string[2];
+                string[] strId;
                 FileInfo fi = new FileInfo(idpath);
                 FileStream fs = fi.Open(FileMode.Open);
                 StreamReader sr = new StreamReader(fs, Encoding.Default);
@@ -93,7 +93,7 @@ namespace EasyFetion
 
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            MessageBox.Show(webBrowser1.DocumentText.ToString(), "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(webBrowser1.DocumentText, "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
